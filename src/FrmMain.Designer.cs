@@ -673,6 +673,7 @@ namespace TPARManagement
             this.treeColSystemTree.AppearanceHeader.Options.UseFont = true;
             this.treeColSystemTree.MinWidth = 95;
             this.treeColSystemTree.Name = "treeColSystemTree";
+            this.treeColSystemTree.FieldName = "cDisplayText";
             this.treeColSystemTree.OptionsColumn.AllowMove = false;
             this.treeColSystemTree.OptionsColumn.AllowMoveToCustomizationForm = false;
             this.treeColSystemTree.Visible = true;

@@ -1,6 +1,5 @@
 using System;
 using System.Windows.Forms;
-using TPARManagement.UI;
 using System.IO;
 using System.Reflection;
 using DevExpress.XtraGrid.Views.Grid;
