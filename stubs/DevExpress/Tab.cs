@@ -60,7 +60,7 @@ namespace DevExpress.XtraTab
 
     public class XtraTabControl : TabControl, ISupportInitialize
     {
-        private readonly Button closeButton = new Button { Text = "x", Size = new Size(20, 20), Anchor = AnchorStyles.Top | AnchorStyles.Right, FlatStyle = FlatStyle.Flat };
+        private readonly Button closeButton = new Button { Text = "x", Size = new Size(20, 20), FlatStyle = FlatStyle.Flat };
         private ImageCollection images;
 
         public XtraTabControl()
@@ -112,9 +112,14 @@ namespace DevExpress.XtraTab
         {
             base.OnParentChanged(e);
             if (Parent == null) return;
-            closeButton.Location = new Point(Right - closeButton.Width - 2, Top + 1);
             Parent.Controls.Add(closeButton);
             closeButton.BringToFront();
+        }
+
+        protected override void OnLayout(LayoutEventArgs levent)
+        {
+            base.OnLayout(levent);
+            closeButton.Location = new Point(Right - closeButton.Width - 2, Top + 1);
         }
 
         void ISupportInitialize.BeginInit() { }
