@@ -19,7 +19,7 @@ GO
 -- Sets the flag of each supplier listed as <Suppliers><Supplier DCLink="1" Contractor="1"/></Suppliers>.
 CREATE OR REPLACE FUNCTION _TPARspUpdateContractorUDF(supplier xml) RETURNS void AS $$
   UPDATE Vendor v SET ulAPContractor = (x.contractor = '1')
-  FROM (SELECT (xpath('@DCLink', s))[1]::text::int AS dclink, (xpath('@Contractor', s))[1]::text AS contractor
+  FROM (SELECT (xpath('/Supplier/@DCLink', s))[1]::text::int AS dclink, (xpath('/Supplier/@Contractor', s))[1]::text AS contractor
         FROM unnest(xpath('/Suppliers/Supplier', supplier)) AS s) x
   WHERE v.DCLink = x.dclink
 $$ LANGUAGE sql;

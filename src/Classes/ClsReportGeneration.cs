@@ -414,13 +414,13 @@ namespace TPARManagement.Classes
 
                 sb.Append("IDENTREGISTER2");//Position 4	Identifier
                 string strValue = Convert.ToString(dtInput.Rows[0]["Name"]);
-                sb.Append(strValue.PadRight(200, ' '));
+                sb.Append(strValue.PadRight(200, ' ').Substring(0, 200));
 
                 strValue = Convert.ToString(dtInput.Rows[0]["ContactPerson"]);
-                sb.Append(strValue.PadRight(38, ' '));
+                sb.Append(strValue.PadRight(38, ' ').Substring(0, 38));
 
                 strValue = Convert.ToString(dtInput.Rows[0]["Telephone"]);
-                sb.Append(strValue.PadRight(15, ' '));
+                sb.Append(strValue.PadRight(15, ' ').Substring(0, 15));
 
 
                 strValue = string.Empty;

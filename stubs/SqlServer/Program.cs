@@ -50,7 +50,11 @@ class Session
                 await Send(w);
             }
         }
-        catch (Exception ex) when (ex is IOException || ex is SocketException) { }
+        catch (Exception ex) when (ex is not IOException && ex is not SocketException)
+        {
+            Console.WriteLine(ex);
+        }
+        catch (Exception) { }
         finally
         {
             pg?.Dispose();
@@ -137,6 +141,8 @@ class Session
             Username = user,
             Password = Encoding.Unicode.GetString(pwdBytes),
             Database = database,
+            // A fresh connection a session: the sample database is dropped and made anew.
+            Pooling = false,
         };
         try
         {
