@@ -19,7 +19,7 @@ psql -c "DO \$\$ BEGIN IF NOT EXISTS (SELECT FROM pg_roles WHERE rolname = 'tpar
 psql -c "DROP DATABASE IF EXISTS tparsample WITH (FORCE)" -c "CREATE DATABASE tparsample OWNER tpar"
 psql -U tpar -d tparsample -f "$here/sample.sql"
 if ! (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null; then
-  dotnet build "$here/SqlServer.csproj" -nologo -v q -o /tmp/tpar-sqlserver >/dev/null
+  dotnet build "$here/SqlServer.csproj" -nologo -v q -o /tmp/tpar-sqlserver >/tmp/tpar-sqlserver-build.log || { cat /tmp/tpar-sqlserver-build.log; exit 1; }
   nohup dotnet /tmp/tpar-sqlserver/SqlServer.dll 1433 >/tmp/tpar-sqlserver.log 2>&1 &
   for _ in $(seq 1 60); do (exec 3<>/dev/tcp/127.0.0.1/1433) 2>/dev/null && break; sleep 1; done
 fi
