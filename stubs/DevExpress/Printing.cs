@@ -23,7 +23,7 @@ namespace DevExpress.XtraPrinting
 
         public Margins Margins { get; } = new Margins(100, 100, 100, 100);
 
-        public List<Bitmap> Pages { get; } = new List<Bitmap>();
+        private readonly List<Bitmap> Pages = new List<Bitmap>();
 
         /// <summary>Draws the visible columns' headers and the rows' shown values, repeating the header on each page.</summary>
         public void CreateDocument()

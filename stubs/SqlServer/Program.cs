@@ -278,7 +278,7 @@ class TdsReader
         return data.ToArray();
     }
 
-    /// <summary>Reads a parameter's type and value: integers, bit, float, datetime, decimal, character and xml types.</summary>
+    /// <summary>Reads a parameter's type and value: int, bit, datetime, nvarchar and xml.</summary>
     public Param Value(string name)
     {
         int type = Byte();
@@ -292,39 +292,19 @@ class TdsReader
             case 0x68:
                 Byte();
                 return new Param(name, Byte() == 0 ? null : Byte() != 0, NpgsqlDbType.Boolean);
-            case 0x6D:
-                Byte();
-                int f = Byte();
-                return new Param(name, f == 0 ? null : f == 4 ? BitConverter.ToSingle(Take(4)) : BitConverter.ToDouble(Take(8)), NpgsqlDbType.Double);
             case 0x6F:
                 Byte();
                 int d = Byte();
                 object date = null;
                 if (d == 8) date = new DateTime(1900, 1, 1).AddDays(BitConverter.ToInt32(Take(4))).AddMilliseconds(BitConverter.ToUInt32(Take(4)) / 0.3);
-                else if (d == 4) date = new DateTime(1900, 1, 1).AddDays(BitConverter.ToUInt16(Take(2))).AddMinutes(BitConverter.ToUInt16(Take(2)));
                 return new Param(name, date, NpgsqlDbType.Timestamp);
-            case 0x6A:
-            case 0x6C:
-                Byte();
-                Byte();
-                int scale = Byte();
-                int len = Byte();
-                if (len == 0) return new Param(name, null, NpgsqlDbType.Numeric);
-                int sign = Byte();
-                var magnitude = new System.Numerics.BigInteger(Take(len - 1), isUnsigned: true);
-                decimal value = (decimal)magnitude / (decimal)Math.Pow(10, scale);
-                return new Param(name, sign == 1 ? value : -value, NpgsqlDbType.Numeric);
             case 0xE7:
-            case 0xEF:
-            case 0xA7:
-            case 0xAF:
                 int max = UShort();
                 Take(5);
-                Encoding encoding = type == 0xE7 || type == 0xEF ? Encoding.Unicode : Encoding.Latin1;
                 byte[] text;
                 if (max == 0xFFFF) text = Plp();
                 else { int l = UShort(); text = l == 0xFFFF ? null : Take(l); }
-                return new Param(name, text == null ? null : encoding.GetString(text), NpgsqlDbType.Text);
+                return new Param(name, text == null ? null : Encoding.Unicode.GetString(text), NpgsqlDbType.Text);
             case 0xF1:
                 if (Byte() == 1) { Take(Byte() * 2); Take(Byte() * 2); Take(UShort() * 2); }
                 var xml = Plp();
