@@ -12,7 +12,7 @@ namespace Core.Core.Classes
     }
 
     /// <summary>
-    /// Appends one dated line a message to ErrorLog.txt beside the program.
+    /// Appends one dated line for each message to ErrorLog.txt beside the program.
     /// </summary>
     public static class Logger
     {
