@@ -102,11 +102,7 @@ namespace Tests
 
         public static void Exec(string sql)
         {
-            using (SqlConnection con = new SqlConnection(ConnectionString))
-            {
-                con.Open();
-                new SqlCommand(sql, con).ExecuteNonQuery();
-            }
+            ClsDatabase.ExecuteNonQuery(sql, new SqlConnection(ConnectionString));
         }
     }
 }
