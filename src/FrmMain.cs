@@ -21,8 +21,8 @@ namespace TPARManagement
         private int iItemindexMaintenance;
         private string strSeletedNode = string.Empty;
         /// <summary>
-        /// Shared by every open action; it holds the most recently created screen, and
-        /// TabpageRemove closes it.
+        /// Shared by every open action; it holds the most recently created screen. TabpageRemove
+        /// closes the screen of the page it removes.
         /// </summary>
         Form frm = new Form(); 
         #endregion
@@ -372,8 +372,8 @@ namespace TPARManagement
                 // After removal the last remaining tab is selected. If its caption matches a tree
                 // node, that node is focused; otherwise, or when no tab is left, the start page is
                 // added back.
+                foreach (Control screen in Removetab.Controls) if (screen is Form) { ((Form)screen).Close(); break; }
                 tabMain.TabPages.Remove(Removetab);
-                frm.Close();
 
                 //Assign the page tab count to the selected page tab 
                 int intSelectedTab = tabMain.TabPages.Count;

@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Linq;
 using System.Reflection;
 using System.Windows.Forms;
@@ -6,6 +7,7 @@ using DevExpress.XtraBars;
 using DevExpress.XtraEditors;
 using DevExpress.XtraTreeList;
 using TPARManagement;
+using TPARManagement.Classes;
 using Xunit;
 
 namespace Tests
@@ -40,21 +42,27 @@ namespace Tests
 
                 BarItem supplierMenu = Field<BarItem>(main, "menuBtnSupplierConfig");
                 supplierMenu.PerformClick();
-                main.tabMain.SelectedTabPageIndex = 0;
-                supplierMenu.PerformClick();
-                Assert.Equal(new[] { "TPAR Management", "Supplier Configurations" }, Tabs(main));
-                Assert.Equal("Supplier Configurations", main.tabMain.SelectedTabPage.Text);
-
                 TreeList tree = Field<TreeList>(main, "treeSystem");
                 ClickNode(tree, 1);
                 Assert.Equal("Maintenance", main.tabMain.SelectedTabPage.Text);
-                ClickNode(tree, 4);
-                Assert.Equal("Report Generation", main.tabMain.SelectedTabPage.Text);
-
                 Button close = main.tabMain.Parent.Controls.OfType<Button>().Single(b => b.Text == "x");
                 close.PerformClick();
-                Assert.Equal(new[] { "TPAR Management", "Supplier Configurations", "Maintenance" }, Tabs(main));
-                Assert.Equal("Maintenance", main.tabMain.SelectedTabPage.Text);
+                Assert.Equal(new[] { "TPAR Management", "Supplier Configurations" }, Tabs(main));
+                Form supplier = main.tabMain.TabPages[1].Controls.OfType<Form>().Single();
+                Assert.False(supplier.IsDisposed);
+
+                main.tabMain.SelectedTabPageIndex = 0;
+                supplierMenu.PerformClick();
+                Assert.Equal("Supplier Configurations", main.tabMain.SelectedTabPage.Text);
+                ClickNode(tree, 4);
+                Assert.Equal(new[] { "TPAR Management", "Supplier Configurations", "Report Generation" }, Tabs(main));
+
+                main.tabMain.SelectedTabPageIndex = 1;
+                ((DataGridView)supplier.Controls.Find("gridSupplier", true)[0]).Columns[1].Width = 321;
+                close.PerformClick();
+                Assert.Equal(new[] { "TPAR Management", "Report Generation" }, Tabs(main));
+                Assert.Contains("Width=\"321\"", File.ReadAllText(Path.Combine(ClsCommon.Path, "SupplierConfigurationLayout.xml")));
+                Assert.True(main.tabMain.TabPages[1].Controls.OfType<Form>().Single().Visible);
                 Assert.Empty(dialogs.Messages);
 
                 SplitContainerControl split = Field<SplitContainerControl>(main, "splitContainerControl1");

@@ -52,9 +52,11 @@ namespace DevExpress.XtraTab
             foreach (XtraTabPage page in pages) Add(page);
         }
 
+        /// <summary>The page that takes the selected one's place is shown, which Mono's TabControl leaves hidden.</summary>
         public void Remove(XtraTabPage page)
         {
             owner.BasePages.Remove(page);
+            if (owner.SelectedTab != null) ((Control)owner.SelectedTab).Visible = true;
         }
     }
 
