@@ -305,8 +305,9 @@ namespace TPARManagement
                     if (tabMain.SelectedTabPageIndex != -1 && tabMain.SelectedTabPage.Text == strtabPage)
                     {
                         tabMain.SelectedTabPageIndex = i;
-                        // When a matching tab already exists, the form passed in is never added to
-                        // any tab.
+                        // When a matching tab already exists, the form passed in is not added to any
+                        // tab, so it is disposed.
+                        frm.Dispose();
                         return; //Go out of the function
                     }
                 }
@@ -378,6 +379,8 @@ namespace TPARManagement
                 //Assign the page tab count to the selected page tab 
                 int intSelectedTab = tabMain.TabPages.Count;
                 tabMain.SelectedTabPageIndex = intSelectedTab - 1;
+                // The tree focus returns to the root unless the selected tab's node is focused below.
+                treeSystem.FocusedNode = treeSystem.Nodes[0];
                 if (tabMain.SelectedTabPage != null)
                 {
                     //Focus on the existing tree selected by last tab
@@ -397,8 +400,6 @@ namespace TPARManagement
                 }
                 //Back to the previoey selected page
                 tabMain.SelectedTabPageIndex = intSelectedTab - 1;
-                // The tree focus always returns to the root once a tab is closed.
-                treeSystem.FocusedNode = treeSystem.Nodes[0];
             }
             catch (Exception ex) { Logger.Log(ex, Logger.LogType.Error); MessageBox.Show(ex.Message, ClsCommon.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand); }
         }

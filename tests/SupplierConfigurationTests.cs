@@ -37,6 +37,8 @@ namespace Tests
         {
             Db.Ready();
             Db.Exec("UPDATE Vendor SET ulAPContractor = false");
+            // One pooled connection: a save that kept its connection open would starve the next read.
+            ClsCommon.ConnectionString_CompanyDB = Db.ConnectionString + ";Max Pool Size=1;Connect Timeout=3";
             FrmSupplierConfiguration form = new FrmSupplierConfiguration();
             form.Show();
             TickAndSave(form, true, true);

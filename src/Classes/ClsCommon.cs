@@ -255,6 +255,7 @@ namespace TPARManagement.Classes
                     }
                     gridView.RestoreLayoutFromXml(sFilePath);
                 }
+                bRetVal = true;
             }
             catch (Exception ex)
             {

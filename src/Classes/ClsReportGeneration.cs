@@ -824,7 +824,7 @@ namespace TPARManagement.Classes
                         strValue = Convert.ToString(dr["GrossAmount"]);
                         if (!string.IsNullOrEmpty(strValue))
                         {
-                            strValue = Convert.ToString(Math.Round(Math.Floor(Convert.ToDouble(strValue)), 0));
+                            strValue = Convert.ToString(Math.Round(Math.Truncate(Convert.ToDouble(strValue)), 0));
                         }
                         // Values longer than 11 digits keep their leading 11 characters.
                         if (strValue.Length > 11)
@@ -839,7 +839,7 @@ namespace TPARManagement.Classes
                         strValue = Convert.ToString(dr["TaxAmount"]);
                         if (!string.IsNullOrEmpty(strValue))
                         {
-                            strValue = Convert.ToString(Math.Round(Math.Floor(Convert.ToDouble(strValue)), 0));
+                            strValue = Convert.ToString(Math.Round(Math.Truncate(Convert.ToDouble(strValue)), 0));
                         }
                         if (strValue.Length > 11)
                         {
@@ -853,7 +853,7 @@ namespace TPARManagement.Classes
                         strValue = Convert.ToString(dr["GSTAmount"]);
                         if (!string.IsNullOrEmpty(strValue))
                         {
-                            strValue = Convert.ToString(Math.Round(Math.Floor(Convert.ToDouble(strValue)), 0));
+                            strValue = Convert.ToString(Math.Round(Math.Truncate(Convert.ToDouble(strValue)), 0));
                         }
                         if (strValue.Length > 11)
                         {

@@ -37,29 +37,31 @@ namespace TPARManagement.Classes
         {
             try
             {
-                SqlCommand cmd = new SqlCommand();
-                SqlConnection con = new SqlConnection(ClsCommon.ConnectionString_CompanyDB);
-                cmd.CommandType = CommandType.StoredProcedure;
-                cmd.CommandText = "_TPARspUpdateContractorUDF";
-
-
-                // The supplier list is passed as one XML parameter, so SupplierList must be
-                // well-formed XML.
-                SqlParameter oParam = new SqlParameter("@Supplier", SqlDbType.Xml);
-                oParam.Value = SupplierList;
-                cmd.Parameters.Add(oParam);
-
-                cmd.Connection = con;
-
-                // The connection is created in this method, so it is opened here before the
-                // command is executed.
-                if (con.State == System.Data.ConnectionState.Closed)
+                using (SqlCommand cmd = new SqlCommand())
+                using (SqlConnection con = new SqlConnection(ClsCommon.ConnectionString_CompanyDB))
                 {
-                    con.Open();
-                }
-                cmd.ExecuteNonQuery();
+                    cmd.CommandType = CommandType.StoredProcedure;
+                    cmd.CommandText = "_TPARspUpdateContractorUDF";
 
-                return true;
+
+                    // The supplier list is passed as one XML parameter, so SupplierList must be
+                    // well-formed XML.
+                    SqlParameter oParam = new SqlParameter("@Supplier", SqlDbType.Xml);
+                    oParam.Value = SupplierList;
+                    cmd.Parameters.Add(oParam);
+
+                    cmd.Connection = con;
+
+                    // The connection is created in this method, so it is opened here before the
+                    // command is executed.
+                    if (con.State == System.Data.ConnectionState.Closed)
+                    {
+                        con.Open();
+                    }
+                    cmd.ExecuteNonQuery();
+
+                    return true;
+                }
             }
             catch (Exception)
             {
