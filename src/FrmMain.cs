@@ -17,9 +17,9 @@ namespace TPARManagement
         #region Variables
         public bool bIsLogOff;
         private int iItemindex;
-        private int iItemindexTransations;
+        private int iItemindexTransactions;
         private int iItemindexMaintenance;
-        private string strSeletedNode = string.Empty;
+        private string strSelectedNode = string.Empty;
         /// <summary>
         /// Shared by every open action; it holds the most recently created screen. TabpageRemove
         /// closes the screen of the page it removes.
@@ -101,8 +101,8 @@ namespace TPARManagement
         {
             // Dispatch is by node caption, so renaming a node silently breaks its case. The root
             // "TPAR Management" matches no case and does nothing.
-            strSeletedNode = treeSystem.FocusedNode.GetValue(treeColSystemTree).ToString();
-            switch (strSeletedNode)
+            strSelectedNode = treeSystem.FocusedNode.GetValue(treeColSystemTree).ToString();
+            switch (strSelectedNode)
             {
                 case "Report Generation":
                     frm = new FrmReportGeneration();
@@ -136,7 +136,7 @@ namespace TPARManagement
 
         private void lv_Transactions_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
         {
-            iItemindexTransations = e.ItemIndex;
+            iItemindexTransactions = e.ItemIndex;
         }
 
         private void LstViewSystemView_ItemSelectionChanged(object sender, ListViewItemSelectionChangedEventArgs e)
@@ -279,7 +279,7 @@ namespace TPARManagement
 
         private void OpenTransactions()
         {
-            switch (iItemindexTransations)
+            switch (iItemindexTransactions)
             {
                 case 0:
                     DevExpress.XtraTreeList.Nodes.TreeListNode ReportGeneration = treeSystem.FindNodeByID(4);
@@ -398,7 +398,7 @@ namespace TPARManagement
                 {
                     tabMain.TabPages.Add(pageSystemView);
                 }
-                //Back to the previoey selected page
+                //Back to the previously selected page
                 tabMain.SelectedTabPageIndex = intSelectedTab - 1;
             }
             catch (Exception ex) { Logger.Log(ex, Logger.LogType.Error); MessageBox.Show(ex.Message, ClsCommon.ApplicationName, MessageBoxButtons.OK, MessageBoxIcon.Hand); }

@@ -45,7 +45,7 @@ namespace TPARManagement.Classes
         /// Opens the connection only when it is closed and always closes it afterwards, so a
         /// connection the caller opened beforehand is closed on return.
         /// </summary>
-        public static Object ExecuteScaler(string strSql, SqlConnection oConnection)
+        public static Object ExecuteScalar(string strSql, SqlConnection oConnection)
         {
             SqlCommand command = new SqlCommand();
             try
@@ -73,7 +73,7 @@ namespace TPARManagement.Classes
        
 
         /// <summary>
-        /// Runs a statement with no result set. Like ExecuteScaler, it always leaves the connection
+        /// Runs a statement with no result set. Like ExecuteScalar, it always leaves the connection
         /// closed, even one the caller had opened.
         /// </summary>
         public static void ExecuteNonQuery(string strSql,SqlConnection oConnection)

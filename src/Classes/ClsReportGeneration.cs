@@ -97,7 +97,7 @@ namespace TPARManagement.Classes
                         // Each builder starts with a line break, so the file has no leading blank
                         // line. Only FILE-TOTAL ends with one.
                         sbFileContents = GeneratePayerRecord(sbFileContents, dtOwner);
-                        sbFileContents = GnerateSoftwareDataRecord(sbFileContents, dtOwner);
+                        sbFileContents = GenerateSoftwareDataRecord(sbFileContents, dtOwner);
 
                         sbFileContents = GeneratePayeeRecords(sbFileContents);
                         sbFileContents = GenerateFileTotal(sbFileContents);
@@ -677,7 +677,7 @@ namespace TPARManagement.Classes
         }
 
 
-        public StringBuilder GnerateSoftwareDataRecord(StringBuilder sb, DataTable dtInput)
+        public StringBuilder GenerateSoftwareDataRecord(StringBuilder sb, DataTable dtInput)
         {
             try
             {
