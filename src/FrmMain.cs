@@ -208,8 +208,8 @@ namespace TPARManagement
             try
             {
                 #region Set Database Variables
-                lblDatabase.Caption = string.Format(ClsCommon.DBName);
-                lblServer.Caption = string.Format(ClsCommon.DBServerName);
+                lblDatabase.Caption = ClsCommon.DBName;
+                lblServer.Caption = ClsCommon.DBServerName;
                 lblAgent.Caption = ClsCommon.AgentName;
                 lblDate.Caption = DateTime.Now.ToString("dddd, MMMM dd, yyyy HH:mm");
                 lblVersion.Caption = ClsCommon.Version;
@@ -373,7 +373,7 @@ namespace TPARManagement
                 // After removal the last remaining tab is selected. If its caption matches a tree
                 // node, that node is focused; otherwise, or when no tab is left, the start page is
                 // added back.
-                foreach (Control screen in Removetab.Controls) if (screen is Form) { ((Form)screen).Close(); break; }
+                foreach (Control screen in Removetab.Controls) if (screen is Form form) { form.Close(); break; }
                 tabMain.TabPages.Remove(Removetab);
 
                 //Assign the page tab count to the selected page tab 
@@ -384,7 +384,7 @@ namespace TPARManagement
                 if (tabMain.SelectedTabPage != null)
                 {
                     //Focus on the existing tree selected by last tab
-                    DevExpress.XtraTreeList.Nodes.TreeListNode node = treeSystem.FindNodeByFieldValue("cDisplayText", tabMain.SelectedTabPage.Text.ToString());
+                    DevExpress.XtraTreeList.Nodes.TreeListNode node = treeSystem.FindNodeByFieldValue("cDisplayText", tabMain.SelectedTabPage.Text);
                     if (node == null)
                     {
                         tabMain.TabPages.Add(pageSystemView);

@@ -47,11 +47,9 @@ namespace TPARManagement.Classes
         /// </summary>
         public static Object ExecuteScalar(string strSql, SqlConnection oConnection)
         {
-            SqlCommand command = new SqlCommand();
+            SqlCommand command = new SqlCommand(strSql, oConnection);
             try
             {
-                command = new SqlCommand(strSql, oConnection);
-                command.Connection = oConnection;
                 // A Broken or Connecting state is not Closed, so such a connection is not reopened
                 // here and ExecuteScalar will fail.
                 if (oConnection.State == ConnectionState.Closed)

@@ -71,10 +71,8 @@ namespace TPARManagement.Classes
             string TxtfileSavedPath = string.Empty;
             try
             {
-                DataTable dtOwner = new DataTable();
-
                  // Only the first row of the owner table is used by the record builders.
-                 dtOwner = GetOwnerDetails();
+                 DataTable dtOwner = GetOwnerDetails();
                  // Reset before any record is built, because the FILE-TOTAL record reports this
                  // running count. A second run on the same instance would otherwise carry over the
                  // previous total.
@@ -214,9 +212,9 @@ namespace TPARManagement.Classes
             try
             {
                 sb.Append("704");//Position 1	Record type
-                // Identifier padded to 14 characters. Total for this record: 3+14+11+1+8+3+10+654
+                // Identifier of 14 characters. Total for this record: 3+14+11+1+8+3+10+654
                 // = 704.
-                sb.Append("IDENTREGISTER1".ToString().PadRight(14, ' '));
+                sb.Append("IDENTREGISTER1");
                 //PAYG WITHHOLDING OWNER REGISTRATION FIELD
 
                 if (TaxNumber.Length > 11)
@@ -423,8 +421,6 @@ namespace TPARManagement.Classes
                 sb.Append(strValue.PadRight(15, ' ').Substring(0, 15));
 
 
-                strValue = string.Empty;
-
                 sb.Append(' ', 15);
                 sb.Append(' ', 16);
                 sb.Append(' ', 403);
@@ -589,8 +585,7 @@ namespace TPARManagement.Classes
                 sb.Append("704");//Position 1	Record type 704
                 sb.Append("IDENTITY");//Position 4	ID
                 //PAYG WITHHOLDING OWNER REGISTRATION FIELD
-                string strValue = string.Empty;
-                strValue = Convert.ToString(dtInput.Rows[0]["TaxNumber"]);
+                string strValue = Convert.ToString(dtInput.Rows[0]["TaxNumber"]);
                 if (strValue.Length > 11)
                 {
                     sb.Append(strValue.Substring(0, 11).PadLeft(11, '0'));
@@ -715,8 +710,7 @@ namespace TPARManagement.Classes
                         sb.AppendLine();
                         sb.Append("704");
                         sb.Append("DPAIVS");
-                        string strValue = string.Empty;
-                        strValue = Convert.ToString(dr["TaxNumber"]);
+                        string strValue = Convert.ToString(dr["TaxNumber"]);
                         if (strValue.Length > 11)
                         {
                             sb.Append(strValue.Substring(0, 11).PadLeft(11, '0'));
@@ -824,7 +818,7 @@ namespace TPARManagement.Classes
                         strValue = Convert.ToString(dr["GrossAmount"]);
                         if (!string.IsNullOrEmpty(strValue))
                         {
-                            strValue = Convert.ToString(Math.Round(Math.Truncate(Convert.ToDouble(strValue)), 0));
+                            strValue = Convert.ToString(Math.Truncate(Convert.ToDouble(strValue)));
                         }
                         // Values longer than 11 digits keep their leading 11 characters.
                         if (strValue.Length > 11)
@@ -839,7 +833,7 @@ namespace TPARManagement.Classes
                         strValue = Convert.ToString(dr["TaxAmount"]);
                         if (!string.IsNullOrEmpty(strValue))
                         {
-                            strValue = Convert.ToString(Math.Round(Math.Truncate(Convert.ToDouble(strValue)), 0));
+                            strValue = Convert.ToString(Math.Truncate(Convert.ToDouble(strValue)));
                         }
                         if (strValue.Length > 11)
                         {
@@ -853,7 +847,7 @@ namespace TPARManagement.Classes
                         strValue = Convert.ToString(dr["GSTAmount"]);
                         if (!string.IsNullOrEmpty(strValue))
                         {
-                            strValue = Convert.ToString(Math.Round(Math.Truncate(Convert.ToDouble(strValue)), 0));
+                            strValue = Convert.ToString(Math.Truncate(Convert.ToDouble(strValue)));
                         }
                         if (strValue.Length > 11)
                         {
