@@ -82,7 +82,7 @@ namespace TPARManagement.Classes
                         // through oEvoTree.
                         Core.Core.Classes.ClsCommonCodeLibrary.ConnectionString = ConnectionString_CompanyDB;
 
-                        string FileScriptPath = Path + "\\Script.sql";
+                        string FileScriptPath = Path + DBScriptFileName;
 
                         string istablepresent = oEvoTree.IsTablePresent();
                         // An empty result is handled as a database with no version table yet; the

@@ -15,7 +15,7 @@ namespace TPARManagement.Classes
             {
                 if (LoginScreen == null)
                 {
-                    LoginScreen = new frmEvolutionLogin(ClsCommon.Filename, ClsCommon.Path + "\\Script.sql");
+                    LoginScreen = new frmEvolutionLogin(ClsCommon.Filename, ClsCommon.Path + ClsCommon.DBScriptFileName);
                 }
                 return LoginScreen;
             }
