@@ -76,7 +76,6 @@ namespace TPARManagement.Classes
                         LoginBY = ClsUIHelper.ObjLoginScreen.UserName;
                         ClsCommon.UserID = ClsUIHelper.ObjLoginScreen.UserID;
                         ClsCommon.AgentName = ClsUIHelper.ObjLoginScreen.UserName;
-                        oEvoTree = new Core.Core.Controls.Classes.ManageEvolutionTree();
                         // The shared library must receive the connection string before
                         // IsTablePresent and getDatabaseVersion are called below, since both go
                         // through oEvoTree.
